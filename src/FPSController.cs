@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class FPSController : MonoBehaviour {
+	public float health = 100;
+}
