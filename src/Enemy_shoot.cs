@@ -17,14 +17,15 @@ public class Enemy_shoot : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Loops until the object stops: one health point every waitTime, the first after one full
-	/// wait.
+	/// Loops until the object stops: one health point every waitTime while awake, the first after one
+	/// full wait.
 	/// </summary>
 	private IEnumerator WaitAndPrint(float waitTime)
 	{
 		while(true)
 		{
 			yield return new WaitForSeconds(waitTime);
+			if (!awake) continue;
 			Target.gameObject.GetComponent<FPSController> ().health -= 1;
 
 			PlayerPrefs.SetFloat ("health", Target.gameObject.GetComponent<FPSController> ().health);  
