@@ -12,7 +12,7 @@ public class Enemy_shoot : MonoBehaviour {
 
 		// Target stays null if no object is named Player.
 		Target = GameObject.Find("Player");
-		coroutine = WaitAndPrint (2.0f);
+		coroutine = DrainHealth (2.0f);
 		StartCoroutine (coroutine);
 	}
 
@@ -20,7 +20,7 @@ public class Enemy_shoot : MonoBehaviour {
 	/// Loops until the object stops: one health point every waitTime while awake, the first after one
 	/// full wait.
 	/// </summary>
-	private IEnumerator WaitAndPrint(float waitTime)
+	private IEnumerator DrainHealth(float waitTime)
 	{
 		while(true)
 		{
