@@ -77,7 +77,7 @@ public class LevelsSceneScript : MonoBehaviour {
     {
         // Adds the offset back, so slot 2 loads scene 5.
         SceneManager.LoadScene(btn_c_click + 3);
-        Loading.gameObject.SetActive(true);
+        Loading.SetActive(true);
     }
     
     public void Back()
