@@ -59,18 +59,18 @@ public class LevelsSceneScript : MonoBehaviour {
 	
 	}
 
-    public void level_click(int aa)
+    public void level_click(int index)
     {
         // Buttons pass a scene build index; subtracting 3 gives the array slot, so 5 becomes slot
         // 2.
-        int a = aa - 3;
+        int slot = index - 3;
         if (levels[btn_c_click].gameObject.transform.FindChild("click").gameObject.activeSelf)
         {
             levels[btn_c_click].gameObject.transform.FindChild("click").gameObject.SetActive(false);
         }
-        btn_c_click = a;
-        levels[a].gameObject.transform.FindChild("click").gameObject.SetActive(true);
-        Debug.Log(a);
+        btn_c_click = slot;
+        levels[slot].gameObject.transform.FindChild("click").gameObject.SetActive(true);
+        Debug.Log(slot);
     }
 
     public void play()
